@@ -63,6 +63,7 @@ public class CameraSettingScript : MonoBehaviour
         if (GameManager.Instance.a == 3)
         {
             StartCoroutine(waittostart());
+            GameManager.Instance.a = 4;
         }
     }
     /// <summary>

@@ -1,0 +1,6 @@
+// The game's shared state.
+public class GameManager
+{
+    public static GameManager Instance = new();
+    public int a;
+}

@@ -29,7 +29,7 @@ public static class Scene
         var script = mainCamera.AddComponent<CameraSettingScript>();
         foreach (var field in typeof(CameraSettingScript).GetFields()) field.SetValue(script, new GameObject(field.Name));
         var panel = new GameObject("LevelFailPanel");
-        foreach (var hidden in new[] { script.camera1, script.Enemy0, script.Enemy2, script.Objective, panel }) hidden.SetActive(false);
+        panel.SetActive(false);
         script.Enemy2.transform.position = System.Numerics.Vector3.UnitX * 10;
         script.Joystick1.AddComponent<Image>();
         script.Joystick2.AddComponent<Image>();

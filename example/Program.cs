@@ -8,11 +8,11 @@ void Step(string step, float seconds)
     Scene.Run(seconds);
     System.Console.WriteLine($"{step}: follows {camera.gameObject.GetComponent<SmoothFollow>().target.gameObject.name}, arrow {GameObject.Find("Arrow").transform.forward}, sniff {camera.Sniff1.activeSelf}/{camera.Sniff2.activeSelf}, panel {GameObject.Find("LevelFailPanel") != null}");
 }
-Step("a=1", 1);
-GameManager.Instance.a = 2;
-Step("a=2", 1);
-GameManager.Instance.a = 3;
-Step("a=3", 6);
+Step("stage 1", 1);
+GameManager.Instance.IntroStage = 2;
+Step("stage 2", 1);
+GameManager.Instance.IntroStage = 3;
+Step("stage 3", 6);
 camera.Dog.GetComponent<DogCols>().OnTriggerEnter(Scene.Tagged("SniffTarget"));
 Step("SniffTarget", 1);
 camera.Dog.GetComponent<DogCols>().OnCollisionEnter(new Collision { collider = Scene.Tagged("OuterCol") });

@@ -33,7 +33,7 @@ public class CameraSettingScript : MonoBehaviour
         Timer.SetActive(false);
         Pause.SetActive(false);
         // Update reads this value: 1 frames Enemy1, 2 frames Enemy2, 3 starts the hand-over.
-        GameManager.Instance.a = 1;
+        GameManager.Instance.IntroStage = 1;
         
 
 
@@ -42,14 +42,14 @@ public class CameraSettingScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        if (GameManager.Instance.a == 1)
+        if (GameManager.Instance.IntroStage == 1)
         {
             gameObject.GetComponent<SmoothFollow>().target = Enemy1.transform;
             gameObject.GetComponent<SmoothFollow>().distance = 5;
             gameObject.GetComponent<SmoothFollow>().height = 2;
 
         }
-        if (GameManager.Instance.a == 2)
+        if (GameManager.Instance.IntroStage == 2)
         {
             // These settings are reapplied every frame for as long as the value stays at 2.
             HandBag.SetActive(false);
@@ -60,10 +60,10 @@ public class CameraSettingScript : MonoBehaviour
             gameObject.GetComponent<SmoothFollow>().height = 2;
 
         }
-        if (GameManager.Instance.a == 3)
+        if (GameManager.Instance.IntroStage == 3)
         {
             StartCoroutine(waittostart());
-            GameManager.Instance.a = 4;
+            GameManager.Instance.IntroStage = 4;
         }
     }
     /// <summary>

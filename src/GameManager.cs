@@ -2,5 +2,5 @@
 public class GameManager
 {
     public static GameManager Instance = new();
-    public int a;
+    public int IntroStage;
 }

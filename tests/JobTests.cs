@@ -23,10 +23,10 @@ public class JobTests
         var follow = camera.gameObject.GetComponent<SmoothFollow>();
         Run(1);
         Assert.Equal((camera.Enemy1.transform, 5f, 2f, false), (follow.target, follow.distance, follow.height, camera.Joystick1.GetComponent<Image>().enabled));
-        GameManager.Instance.a = 2;
+        GameManager.Instance.IntroStage = 2;
         Run(1);
         Assert.Equal((camera.Enemy2.transform, false), (follow.target, camera.HandBag.activeSelf));
-        GameManager.Instance.a = 3;
+        GameManager.Instance.IntroStage = 3;
         Run(6);
         Assert.Equal((camera.Dog.transform, false, false, true, false), (follow.target, camera.Objective.activeSelf, camera.gameObject.GetComponent<Camera>().enabled, camera.Sniff1.activeSelf, camera.Sniff2.activeSelf));
         camera.Dog.GetComponent<DogCols>().OnTriggerEnter(Tagged("SniffTarget"));

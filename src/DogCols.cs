@@ -15,9 +15,9 @@ public class DogCols : MonoBehaviour
     void Update()
     {
     }
-    public void OnTriggerEnter(Collider trig)
+    public void OnTriggerEnter(Collider other)
     {
-        if (trig.gameObject.tag == "SniffTarget")
+        if (other.gameObject.tag == "SniffTarget")
         {
             print("Target");
             Sniffbtn2.SetActive(true);
@@ -29,9 +29,9 @@ public class DogCols : MonoBehaviour
     /// Leaving any one SniffTarget restores Sniffbtn, even if another overlapping target is still
     /// entered.
     /// </summary>
-    public void OnTriggerExit(Collider untrig)
+    public void OnTriggerExit(Collider other)
     {
-        if (untrig.gameObject.tag == "SniffTarget")
+        if (other.gameObject.tag == "SniffTarget")
         {
             print("Target Miss");
             Sniffbtn.SetActive(true);
